@@ -1,0 +1,15 @@
+namespace GoogleMobileAds.Common
+{
+    /// <summary>
+    /// Callbacks a platform client raises to report each stage of an ad's lifecycle.
+    /// </summary>
+    internal interface IAdListener
+    {
+        void FireAdLoaded();
+        void FireAdFailedToLoad(string message);
+        void FireAdOpened();
+        void FireAdClosing();
+        void FireAdClosed();
+        void FireAdLeftApplication();
+    }
+}

@@ -1,0 +1,138 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Time-trial bookkeeping: kill count, elapsed timer, best time, and the round-end transition.
+/// </summary>
+public class Wolf_Death_TimeTrail : MonoBehaviour 
+{
+	SettingsGame settingsGO;
+	int levelNum;
+	int killWolf;
+	int gameStatusCheck;
+	
+	public GUIText time_Best;
+	public GUIText time_Current;
+	
+	int bestTime;
+	int currentTime;
+	float temp;
+	int missionSelected;
+	
+	public GUIStyle lblKillDeer;
+	
+	void Awake()
+	{
+		missionSelected = PlayerPrefs.GetInt("MissionSelected");
+		if(missionSelected == 1)
+	    {
+            // Default best time is 600 s (10:00), so any first finished round under that becomes
+            // the best.
+            if(!PlayerPrefs.HasKey("BestTime"))
+            {
+            PlayerPrefs.SetInt("BestTime", 600);
+            }
+            
+            bestTime = PlayerPrefs.GetInt("BestTime");
+            // CurrentTime is written when a round ends, so this compares the last round against
+            // the best. A missing key reads 0 and would set the best to 0:00.
+            currentTime = PlayerPrefs.GetInt("CurrentTime");
+            
+            if(currentTime < bestTime)
+            {
+                bestTime = currentTime;
+                PlayerPrefs.SetInt("BestTime", bestTime);
+            }            
+            var minutes = Mathf.FloorToInt(bestTime / 60F);
+            // For example, 125 s gives minutes 2 and seconds 5, shown as "2:05".
+            var seconds = Mathf.FloorToInt(bestTime - minutes * 60);
+            string s = "Best Time : " + string.Format("{0:0}:{1:00}", minutes, seconds);
+            time_Best.text = s;
+	    }		
+	}
+	
+	// Use this for initialization
+	void Start()
+	{
+		// Get Object Refrence from SettingsGame.cs
+		settingsGO = GameObject.Find("__SettingsGame").GetComponent<SettingsGame>();
+		levelNum = 15;
+		
+		//Set Font Size by default GUI font size.
+		lblKillDeer.fontSize = Screen.width / 24;
+	}
+	
+	void Update()
+	{
+		if(missionSelected == 1)
+	    {
+        // Elapsed seconds since this object started, not reset elsewhere in the shown code. It is
+        // saved as whole seconds at round end.
+        temp = temp + Time.deltaTime;
+        
+        // Timer Text
+        var minutes = Mathf.FloorToInt(temp / 60F);
+        var seconds = Mathf.FloorToInt(temp - minutes * 60);
+        string s = "Best Time : " + string.Format("{0:0}:{1:00}", minutes, seconds);
+	    time_Current.text = s;
+	    }
+	}
+	
+
+	void OnGUI()
+	{
+        //Kils Stats
+		GUI.color = Color.yellow;
+		// The y value always evaluates to 0, so the label sits at the top edge, starting at
+		// mid-width.
+		GUI.Label(new Rect(Screen.width / 2f, Screen.height/9 - Screen.height/9, Screen.width/9, Screen.height/9), "Lion Killed: "+killWolf, lblKillDeer);
+	}
+	
+	IEnumerator MyMethod()
+	{	
+		    // The 2 s wait lets the death or kill animation play before the scene changes.
+		    yield return new WaitForSeconds(2);
+			settingsGO.SetGameStatus(gameStatusCheck);
+        
+        	// Truncated to whole seconds. The next scene's Awake compares it against BestTime.
+        	PlayerPrefs.SetInt("CurrentTime", (int)temp);
+			Application.LoadLevel("GameOver");
+	}
+	
+	void calling_GameOver()
+	{
+		StartCoroutine(MyMethod());
+	}
+	
+	void ChangeGameStatus(int num)
+	{
+		gameStatusCheck = num;
+		// Throws if "__SettingsGame" is missing. MyMethod sends the same status again directly
+		// later.
+		GameObject.Find("__SettingsGame").SendMessage("SetGameStatus", gameStatusCheck);
+	}
+	
+	public void PlayerKilled()
+	{
+		// Status 5 means the player died and 4 means the kill target was reached. The values are
+		// passed on to SettingsGame.
+		ChangeGameStatus(5);
+		calling_GameOver();
+	}
+	
+	public void updateKils()
+	{
+		killWolf = killWolf + 1;
+		
+		//Set score in PlayerPrefabs
+		PlayerPrefs.SetInt("LionDead", killWolf);
+		
+		// With levelNum 15, the 15th kill ends the round. Further kills during the 2 s delay start
+		// another game-over coroutine.
+		if(killWolf >= levelNum)
+		{
+			ChangeGameStatus(4);
+			calling_GameOver();
+		}
+	}
+}
