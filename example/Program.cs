@@ -1,0 +1,63 @@
+using System;
+using System.Globalization;
+using UnityEngine;
+
+/// <summary>
+/// The start: does the engine's part. Loads a scene (Mainmenu when none is named), runs its
+/// frames, feeds it the steps, and after each prints the scene, what the game and the stand-ins
+/// printed, and what the screen drew.
+/// Steps: tap:X,Y (a GUI point of the 1280 x 800 screen, origin top left), back (the Android back
+/// key), wait:S (S seconds of frames), send:Object.Message, touch:Object (that lion's contact with
+/// the player).
+/// </summary>
+public static class Program
+{
+	static int printed;
+
+	public static int Main(string[] args) {
+		int first = args.Length > 0 && !args[0].Contains(':') && args[0] != "back" ? 1 : 0;
+		Scenes.Start(first == 1 ? args[0] : "Mainmenu");
+		Engine.Frame();
+		Show("start");
+		for (int i = first; i < args.Length && !Engine.quit; i++) {
+			string[] step = args[i].Split(':', 2);
+			string value = step.Length > 1 ? step[1] : "";
+			switch (step[0]) {
+				case "tap":
+					string[] point = value.Split(',');
+					Input.Tap(float.Parse(point[0], CultureInfo.InvariantCulture), float.Parse(point[1], CultureInfo.InvariantCulture));
+					Engine.Frame();
+					break;
+				case "back":
+					Input.PressKey(KeyCode.Escape);
+					Engine.Frame();
+					break;
+				case "wait":
+					Engine.Run(float.Parse(value, CultureInfo.InvariantCulture));
+					break;
+				case "send":
+					string[] message = value.Split('.', 2);
+					GameObject.Find(message[0]).SendMessage(message[1]);
+					break;
+				case "touch":
+					GameObject.Find("Player").SendMessage("OnCollisionEnter", new Collision(GameObject.Find(value).transform));
+					break;
+				default:
+					Console.Error.WriteLine("unknown step: " + args[i]);
+					return 1;
+			}
+			// One more frame, so that a scene that was just loaded draws.
+			Engine.Frame();
+			Show(args[i]);
+		}
+		return 0;
+	}
+
+	static void Show(string step) {
+		Console.WriteLine("> " + step + " -- scene " + Application.loadedLevelName);
+		for (; printed < Engine.log.Count; printed++)
+			Console.WriteLine("  printed: " + Engine.log[printed]);
+		foreach (Drawn drawn in Engine.drawn)
+			Console.WriteLine("  " + drawn);
+	}
+}
