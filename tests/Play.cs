@@ -6,7 +6,7 @@ using Xunit;
 
 /// <summary>
 /// Plays the game as a player does: its scenes from the example's table, frames of the engine
-/// stand-in, taps and keys.
+/// stand-in, taps, keys and messages.
 /// </summary>
 public abstract class Play
 {
@@ -22,16 +22,25 @@ public abstract class Play
 		get { return Application.loadedLevelName; }
 	}
 
-	// Opens the scene and runs its first frame.
+	// Opens the scene; its scripts have woken, and run from the next frame.
+	protected static void Load(string scene) {
+		Scenes.Start(scene);
+	}
+
 	protected static void Open(string scene) {
 		Scenes.Start(scene);
 		Engine.Frame();
 	}
 
-	// Taps the middle of what the last frame drew under that style or object name.
-	protected static void TapOn(string name) {
-		Rect r = Engine.drawn.Last(d => d.name == name).rect;
-		Input.Tap(r.x + r.width / 2, r.y + r.height / 2);
+	// The middle of what the last frame drew under that style, object name or text.
+	protected static Vector2 Middle(string what) {
+		Rect r = Engine.drawn.Last(d => d.name == what || d.text == what).rect;
+		return new Vector2(r.x + r.width / 2, r.y + r.height / 2);
+	}
+
+	protected static void TapOn(string what) {
+		Vector2 point = Middle(what);
+		Input.Tap(point.x, point.y);
 		Engine.Frame();
 	}
 
@@ -40,8 +49,12 @@ public abstract class Play
 		Engine.Frame();
 	}
 
-	protected static bool Drew(string text) {
-		return Engine.drawn.Any(d => d.text == text);
+	protected static void Send(string name, string message) {
+		GameObject.Find(name).SendMessage(message);
+	}
+
+	protected static bool Drew(string what) {
+		return Engine.drawn.Any(d => d.name == what || d.text == what);
 	}
 
 	protected static int Printed(string line) {

@@ -35,8 +35,8 @@ public class Wolf_Death_TimeTrail : MonoBehaviour
             
             bestTime = PlayerPrefs.GetInt("BestTime");
             // CurrentTime is written when a round ends, so this compares the last round against
-            // the best. A missing key reads 0 and would set the best to 0:00.
-            currentTime = PlayerPrefs.GetInt("CurrentTime");
+            // the best. Before any round it reads as the best time itself.
+            currentTime = PlayerPrefs.GetInt("CurrentTime", bestTime);
             
             if(currentTime < bestTime)
             {
@@ -73,7 +73,7 @@ public class Wolf_Death_TimeTrail : MonoBehaviour
         // Timer Text
         var minutes = Mathf.FloorToInt(temp / 60F);
         var seconds = Mathf.FloorToInt(temp - minutes * 60);
-        string s = "Best Time : " + string.Format("{0:0}:{1:00}", minutes, seconds);
+        string s = "Current Time : " + string.Format("{0:0}:{1:00}", minutes, seconds);
 	    time_Current.text = s;
 	    }
 	}

@@ -34,7 +34,7 @@ public class TouchLook1 : MonoBehaviour {
 				// Scaled by frame time, so the same drag speed gives the same turn at any frame
 				// rate.
 				rotationZ = delta.x * sensitivityX * Time.deltaTime;
-				rotationZ = invertX == false ? rotationZ * 1 : rotationZ;
+				rotationZ = invertX == false ? rotationZ * 1 : rotationZ * -1;
 				
 				rotationX = delta.y * sensitivityY * Time.deltaTime;
 				// Negated by default so dragging up tilts the view up.
