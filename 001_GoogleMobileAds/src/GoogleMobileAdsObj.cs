@@ -7,27 +7,27 @@ using UnityEngine;
 /// </summary>
 public class GoogleMobileAdsObj : MonoBehaviour
 {
-    public string interstitialAdUnitId = "interstitial";
+	public string interstitialAdUnitId = "interstitial";
 
-    private InterstitialAd interstitial;
+	private InterstitialAd interstitial;
 
-    void Awake()
-    {
-        RequestInterstitial();
-    }
+	void Awake()
+	{
+		RequestInterstitial();
+	}
 
-    void RequestInterstitial()
-    {
-        interstitial = new InterstitialAd(interstitialAdUnitId);
-        interstitial.LoadAd(new AdRequest());
-    }
+	void RequestInterstitial()
+	{
+		interstitial = new InterstitialAd(interstitialAdUnitId);
+		interstitial.LoadAd(new AdRequest());
+	}
 
-    public void ShowInterstitial()
-    {
-        if (interstitial.IsLoaded())
-        {
-            interstitial.Show();
-            RequestInterstitial();
-        }
-    }
+	public void ShowInterstitial()
+	{
+		if (interstitial.IsLoaded())
+		{
+			interstitial.Show();
+			RequestInterstitial();
+		}
+	}
 }
