@@ -6,8 +6,8 @@ using UnityEngine;
 /// The start: does the engine's part. Loads a scene (Mainmenu when none is named), runs its
 /// frames, feeds it the steps, and after each prints the scene, what the game and the stand-ins
 /// printed, and what the screen drew.
-/// Steps: tap:X,Y (a GUI point of the 1280 x 800 screen, origin top left), back (the Android back
-/// key), wait:S (S seconds of frames), send:Object.Message, touch:Object (that lion's contact with
+/// Steps: tap:X,Y (a GUI point of the 1280 x 800 screen, origin top left), press:X,Y and
+/// release:X,Y (the two halves of a tap), back (the Android back key), wait:S (S seconds of frames), send:Object.Message, touch:Object (that lion's contact with
 /// the player).
 /// </summary>
 public static class Program
@@ -24,8 +24,16 @@ public static class Program
 			string value = step.Length > 1 ? step[1] : "";
 			switch (step[0]) {
 				case "tap":
+				case "press":
+				case "release":
 					string[] point = value.Split(',');
-					Input.Tap(float.Parse(point[0], CultureInfo.InvariantCulture), float.Parse(point[1], CultureInfo.InvariantCulture));
+					float x = float.Parse(point[0], CultureInfo.InvariantCulture), y = float.Parse(point[1], CultureInfo.InvariantCulture);
+					if (step[0] == "tap")
+						Input.Tap(x, y);
+					else if (step[0] == "press")
+						Input.Press(x, y);
+					else
+						Input.Release(x, y);
 					Engine.Frame();
 					break;
 				case "back":
