@@ -90,9 +90,9 @@ namespace UnityEngine
 					GUI.Begin();
 					Call(behaviour, "OnGUI");
 				}
-			foreach (KeyValuePair<GameObject, double> death in new List<KeyValuePair<GameObject, double>>(dying))
-				if (death.Value <= clock + 1e-6)
-					Remove(death.Key);
+			foreach (GameObject o in new List<GameObject>(dying.Keys))
+				if (dying[o] <= clock + 1e-6)
+					Remove(o);
 			string scene = Application.levelToLoad;
 			Application.levelToLoad = null;
 			if (scene != null)
@@ -100,11 +100,12 @@ namespace UnityEngine
 		}
 
 		internal static void Added(Component component) {
-			MonoBehaviour behaviour = component as MonoBehaviour;
-			if (behaviour != null && loading != null)
-				loading.Add(behaviour);
-			else if (behaviour != null)
-				Call(behaviour, "Awake");
+			if (component is MonoBehaviour behaviour) {
+				if (loading != null)
+					loading.Add(behaviour);
+				else
+					Call(behaviour, "Awake");
+			}
 		}
 
 		internal static void Wait(MonoBehaviour owner, float seconds, Action run) {
