@@ -7,8 +7,8 @@ using UnityEngine;
 /// frames, feeds it the steps, and after each prints the scene, what the game and the stand-ins
 /// printed, and what the screen drew.
 /// Steps: tap:X,Y (a GUI point of the 1280 x 800 screen, origin top left), press:X,Y and
-/// release:X,Y (the two halves of a tap), back (the Android back key), wait:S (S seconds of frames), send:Object.Message, touch:Object (that lion's contact with
-/// the player).
+/// release:X,Y (the two halves of a tap), back (the Android back key), wait:S (S seconds of
+/// frames), send:Object.Message, touch:Object (that lion's contact with the player).
 /// </summary>
 public static class Program
 {
