@@ -8,7 +8,9 @@ using UnityEngine;
 /// printed, and what the screen drew.
 /// Steps: tap:X,Y (a GUI point of the 1280 x 800 screen, origin top left), press:X,Y and
 /// release:X,Y (the two halves of a tap), back (the Android back key), wait:S (S seconds of
-/// frames), send:Object.Message, touch:Object (that lion's contact with the player).
+/// frames), send:Object.Message, touch:Object (that lion's contact with the player), drag:DX,DY
+/// (a finger moved by DX,DY pixels), load:Scene (a scene's own part leading into another).
+/// It also prints the camera and the lions that the scene holds.
 /// </summary>
 public static class Program
 {
@@ -50,6 +52,15 @@ public static class Program
 				case "touch":
 					GameObject.Find("Player").SendMessage("OnCollisionEnter", new Collision(GameObject.Find(value).transform));
 					break;
+				case "drag":
+					string[] delta = value.Split(',');
+					Input.Drag(new Vector2(float.Parse(delta[0], CultureInfo.InvariantCulture), float.Parse(delta[1], CultureInfo.InvariantCulture)));
+					Engine.Frame();
+					break;
+				case "load":
+					Application.LoadLevel(value);
+					Engine.Frame();
+					break;
 				default:
 					Console.Error.WriteLine("unknown step: " + args[i]);
 					return 1;
@@ -67,5 +78,16 @@ public static class Program
 			Console.WriteLine("  printed: " + Engine.log[printed]);
 		foreach (Drawn drawn in Engine.drawn)
 			Console.WriteLine("  " + drawn);
+		GameObject camera = GameObject.Find("Main Camera");
+		if (camera != null)
+			Console.WriteLine("  camera: field of view " + camera.GetComponent<Camera>().fieldOfView + ", angles " + camera.transform.localEulerAngles);
+		GameObject player = GameObject.Find("Player");
+		foreach (GameObject lion in GameObject.FindGameObjectsWithTag("Enemy")) {
+			NavMeshAgent agent = lion.GetComponent<NavMeshAgent>();
+			Animator animator = lion.GetComponent<Animator>();
+			Console.WriteLine("  lion " + lion.name + ": speed " + agent.speed + ", destination " + agent.destination
+				+ (agent.destination.Equals(player.transform.position) ? " (the player)" : "")
+				+ (animator.GetBool("ShouldBite") ? ", ShouldBite" : "") + (animator.GetBool("ShouldDeath") ? ", ShouldDeath" : ""));
+		}
 	}
 }

@@ -60,6 +60,11 @@ namespace UnityEngine
 			return Engine.objects.Find(o => o.name == name && o.activeInHierarchy);
 		}
 
+		// The active objects of that tag in the scene.
+		public static GameObject[] FindGameObjectsWithTag(string tag) {
+			return Engine.objects.FindAll(o => o.tag == tag && o.activeInHierarchy).ToArray();
+		}
+
 		public void SendMessage(string methodName) {
 			Send(methodName);
 		}
