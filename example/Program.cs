@@ -28,14 +28,13 @@ public static class Program
 				case "tap":
 				case "press":
 				case "release":
-					string[] point = value.Split(',');
-					float x = float.Parse(point[0], CultureInfo.InvariantCulture), y = float.Parse(point[1], CultureInfo.InvariantCulture);
+					Vector2 point = Pair(value);
 					if (step[0] == "tap")
-						Input.Tap(x, y);
+						Input.Tap(point.x, point.y);
 					else if (step[0] == "press")
-						Input.Press(x, y);
+						Input.Press(point.x, point.y);
 					else
-						Input.Release(x, y);
+						Input.Release(point.x, point.y);
 					Engine.Frame();
 					break;
 				case "back":
@@ -53,8 +52,7 @@ public static class Program
 					GameObject.Find("Player").SendMessage("OnCollisionEnter", new Collision(GameObject.Find(value).transform));
 					break;
 				case "drag":
-					string[] delta = value.Split(',');
-					Input.Drag(new Vector2(float.Parse(delta[0], CultureInfo.InvariantCulture), float.Parse(delta[1], CultureInfo.InvariantCulture)));
+					Input.Drag(Pair(value));
 					Engine.Frame();
 					break;
 				case "load":
@@ -70,6 +68,12 @@ public static class Program
 			Show(args[i]);
 		}
 		return 0;
+	}
+
+	// The two numbers of a step's "A,B".
+	static Vector2 Pair(string value) {
+		string[] pair = value.Split(',');
+		return new Vector2(float.Parse(pair[0], CultureInfo.InvariantCulture), float.Parse(pair[1], CultureInfo.InvariantCulture));
 	}
 
 	static void Show(string step) {
