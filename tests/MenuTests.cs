@@ -117,9 +117,9 @@ public class MenuTests : Play
 
 	[Fact]
 	public void LoadingGoesToTheRoundAfterTwoSeconds() {
-		Open("Loading");
-		Time.timeScale = 0.5f;
-		Engine.Run(3.9f);
+		Load("Loading");
+		Time.timeScale = 0;
+		Engine.Run(1.9f);
 		Assert.Equal(("Loading", 0), (Scene, Printed(adShown)));
 		Engine.Run(0.2f);
 		Assert.Equal(("Gameplay", 1, 1f), (Scene, Printed(adShown), Time.timeScale));

@@ -130,7 +130,7 @@ public class RoundTests : Play
 		Assert.Equal((4, 15), (Settings.GetGameStatus(), PlayerPrefs.GetInt("LionDead")));
 		Engine.Run(2.1f);
 		Assert.Equal(("GameOver", 4), (Scene, PlayerPrefs.GetInt("CurrentTime")));
-		Assert.True(Drew("Current Time : 0:04") && Drew("Lion Killed : 15"));
+		Assert.True(Drew("Current Time : 0:04") && Drew("Best Time : 0:04") && Drew("Lion Killed : 15"));
 	}
 
 	[Theory]
@@ -138,19 +138,22 @@ public class RoundTests : Play
 	[InlineData(700, "Best Time : 10:00", 600)]
 	public void OnlyAFasterTimeTrialLowersTheBestTime(int lastRound, string shown, int best) {
 		PlayerPrefs.SetInt("CurrentTime", lastRound);
+		PlayerPrefs.SetInt("LionDead", 15);
 		Hunt("SceneTimeTrail", 1, 1);
 		Assert.Equal((shown, best), (Text("BestTime"), PlayerPrefs.GetInt("BestTime")));
 	}
 
 	[Fact]
 	public void ATimeTrialEndsOnATouchOrTheBackKey() {
+		PlayerPrefs.SetInt("LionDead", 15);
 		Hunt("SceneTimeTrail", 1, 1);
 		Touch("Lion3");
 		Engine.Run(0.3f);
 		Assert.Equal(5, Settings.GetGameStatus());
 		Engine.Run(2);
-		Assert.True(Scene == "GameOver" && Drew("Level Failed"));
+		Assert.True(Scene == "GameOver" && Drew("Level Failed") && Drew("Lion Killed : 0") && Drew("Best Time : 10:00"));
 		Hunt("SceneTimeTrail", 1, 1);
+		Assert.Equal("Best Time : 10:00", Text("BestTime"));
 		Back();
 		Assert.Equal("SelectMissions", Scene);
 	}

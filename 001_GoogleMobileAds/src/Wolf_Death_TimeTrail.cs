@@ -38,7 +38,8 @@ public class Wolf_Death_TimeTrail : MonoBehaviour
             // the best. Before any round it reads as the best time itself.
             currentTime = PlayerPrefs.GetInt("CurrentTime", bestTime);
             
-            if(currentTime < bestTime)
+            // Only a won round, whose kills reached the 15 of levelNum, can set the best.
+            if(currentTime < bestTime && PlayerPrefs.GetInt("LionDead") >= 15)
             {
                 bestTime = currentTime;
                 PlayerPrefs.SetInt("BestTime", bestTime);
@@ -96,6 +97,11 @@ public class Wolf_Death_TimeTrail : MonoBehaviour
         
         	// Truncated to whole seconds. The next scene's Awake compares it against BestTime.
         	PlayerPrefs.SetInt("CurrentTime", (int)temp);
+			// This round's kills, none included, so no later read sees an earlier round's count.
+			PlayerPrefs.SetInt("LionDead", killWolf);
+			// A won round under the best is the new best at once, so the result screen shows it.
+			if(gameStatusCheck == 4 && (int)temp < bestTime)
+				PlayerPrefs.SetInt("BestTime", (int)temp);
 			Application.LoadLevel("GameOver");
 	}
 	

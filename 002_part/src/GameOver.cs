@@ -137,11 +137,8 @@ public class GameOver : MonoBehaviour {
 			GUI.Label(new Rect(Screen.width / 2.2f,Screen.height / 1.4f,Screen.width/1.8f,Screen.height / 4), "Replay", lblReplay);
 			GUI.Label(new Rect(Screen.width / 1.5f,Screen.height / 1.4f,Screen.width/1.8f,Screen.height / 4), "Next", lblNext);
 			
-			// RepeatButton reports true on every frame it is held, so its actions can run more
-			// than once per press.
-			if(GUI.RepeatButton(new Rect(Screen.width /2.1f,Screen.height / 1.8f,Screen.width / 16,(Screen.width / 16)),"",btnReplay)){
+			if(GUI.Button(new Rect(Screen.width /2.1f,Screen.height / 1.8f,Screen.width / 16,(Screen.width / 16)),"",btnReplay)){
 				GameObject.Find("__SoundsGame").SendMessage("PlayButtonClickSound");
-				ChangeScene();
 				if(missionSelected==1) {
 					Application.LoadLevel("SceneTimeTrail");
 				}
@@ -149,7 +146,7 @@ public class GameOver : MonoBehaviour {
 					ChangeScene();
 				}
 			}
-			if(GUI.RepeatButton(new Rect(Screen.width / 1.5f,Screen.height / 1.8f,Screen.width / 16,(Screen.width / 16)), "",btnNextLevel)){
+			if(GUI.Button(new Rect(Screen.width / 1.5f,Screen.height / 1.8f,Screen.width / 16,(Screen.width / 16)), "",btnNextLevel)){
 				GameObject.Find("__SoundsGame").SendMessage("PlayButtonClickSound");
 				if(missionSelected==1) {
 					Application.LoadLevel("SceneTimeTrail");
@@ -173,7 +170,7 @@ public class GameOver : MonoBehaviour {
 				GameObject.Find("__SoundsGame").SendMessage("PlayButtonClickSound");
 				Application.LoadLevel("SelectLevel");
 			}
-			if(GUI.RepeatButton(new Rect(Screen.width / 1.5f,Screen.height / 1.8f,Screen.width / 16,(Screen.width / 16)), "",btnReplay)){
+			if(GUI.Button(new Rect(Screen.width / 1.5f,Screen.height / 1.8f,Screen.width / 16,(Screen.width / 16)), "",btnReplay)){
 				GameObject.Find("__SoundsGame").SendMessage("PlayButtonClickSound");
 				if(missionSelected==0) {
 					ChangeScene();

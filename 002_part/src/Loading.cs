@@ -15,10 +15,10 @@ public class Loading : MonoBehaviour {
 	IEnumerator Start () {
 		lblText.fontSize = Screen.width / 22;
 		
-		yield return new WaitForSeconds(2);
-		// Put back to normal speed before gameplay, so a pause that set the time scale to 0 does
-		// not carry over.
+		// Put back to normal speed before the wait, so a pause that set the time scale to 0 neither
+		// stops the scaled-time wait nor carries over into gameplay.
 		Time.timeScale = 1.0f;
+		yield return new WaitForSeconds(2);
 		// Showing AdMob ad
 		GameObject.Find("GoogleMobileAdsObj").SendMessage("ShowInterstitial");
 		Application.LoadLevel("Gameplay");

@@ -19,7 +19,7 @@ public class SelectLevel : MonoBehaviour {
 	private int incX, incY;
 	private bool printed = false;
 
-	private float w = Screen.width, h = Screen.height;
+	private float w, h;
 
 	LTRect btnBackRect;
 	
@@ -41,6 +41,7 @@ public class SelectLevel : MonoBehaviour {
 		incY = (int)(Screen.width / 10.5f);
 		
 		// btnBack rect
+		w = Screen.width; h = Screen.height;
 		btnBackRect = new LTRect(w - w/1.05f, h/1.24f, w/22, w/22);
 		
 		// Set the game status to 0
