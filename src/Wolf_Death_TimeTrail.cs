@@ -89,7 +89,7 @@ public class Wolf_Death_TimeTrail : MonoBehaviour
 		GUI.Label(new Rect(Screen.width / 2f, Screen.height/9 - Screen.height/9, Screen.width/9, Screen.height/9), "Lion Killed: "+killWolf, lblKillDeer);
 	}
 	
-	IEnumerator MyMethod()
+	IEnumerator LoadGameOver()
 	{	
 		    // The 2 s wait lets the death or kill animation play before the scene changes.
 		    yield return new WaitForSeconds(2);
@@ -107,13 +107,13 @@ public class Wolf_Death_TimeTrail : MonoBehaviour
 	
 	void calling_GameOver()
 	{
-		StartCoroutine(MyMethod());
+		StartCoroutine(LoadGameOver());
 	}
 	
 	void ChangeGameStatus(int num)
 	{
 		gameStatusCheck = num;
-		// Throws if "__SettingsGame" is missing. MyMethod sends the same status again directly
+		// Throws if "__SettingsGame" is missing. LoadGameOver sends the same status again directly
 		// later.
 		GameObject.Find("__SettingsGame").SendMessage("SetGameStatus", gameStatusCheck);
 	}

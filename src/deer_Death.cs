@@ -23,7 +23,7 @@ public class deer_Death : MonoBehaviour {
         GUI.Label(new Rect(Screen.width / 2.25f, Screen.height / 9 - Screen.height/9, Screen.width / 9, Screen.height / 9), "Deer Kills: " + killDeer , lblKillDeer);
     }
 
-    IEnumerator MyMethod() 
+    IEnumerator LoadGameOver() 
     {
         // The GameOver scene loads two seconds after the call, not at once.
         yield return new WaitForSeconds(2);
@@ -32,7 +32,7 @@ public class deer_Death : MonoBehaviour {
 
     void calling_GameOver()
     {
-        StartCoroutine(MyMethod());
+        StartCoroutine(LoadGameOver());
     }
 
     void ChangeGameStatus(int num)

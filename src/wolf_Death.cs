@@ -27,7 +27,7 @@ public class wolf_Death : MonoBehaviour {
         GUI.Label(new Rect(Screen.width / 2f, Screen.height / 9 - Screen.height / 9, Screen.width / 9, Screen.height / 9), "Lion Killed: " + killWolf, lblKillDeer);
     }
     
-	IEnumerator MyMethod() 
+	IEnumerator LoadGameOver() 
 	{
 		yield return new WaitForSeconds(2);
         // The status is sent again just before loading, so the value from the last
@@ -38,7 +38,7 @@ public class wolf_Death : MonoBehaviour {
 
 	void calling_GameOver()
 	{
-		StartCoroutine(MyMethod());
+		StartCoroutine(LoadGameOver());
 	}
 
 	void ChangeGameStatus(int num)
