@@ -16,7 +16,7 @@ public class Wolf_Death_TimeTrail : MonoBehaviour
 	
 	int bestTime;
 	int currentTime;
-	float temp;
+	float elapsedTime;
 	int missionSelected;
 	
 	public GUIStyle lblKillDeer;
@@ -47,8 +47,7 @@ public class Wolf_Death_TimeTrail : MonoBehaviour
             var minutes = Mathf.FloorToInt(bestTime / 60F);
             // For example, 125 s gives minutes 2 and seconds 5, shown as "2:05".
             var seconds = Mathf.FloorToInt(bestTime - minutes * 60);
-            string s = "Best Time : " + string.Format("{0:0}:{1:00}", minutes, seconds);
-            time_Best.text = s;
+            time_Best.text = "Best Time : " + string.Format("{0:0}:{1:00}", minutes, seconds);
 	    }		
 	}
 	
@@ -69,13 +68,12 @@ public class Wolf_Death_TimeTrail : MonoBehaviour
 	    {
         // Elapsed seconds since this object started, not reset elsewhere in the shown code. It is
         // saved as whole seconds at round end.
-        temp = temp + Time.deltaTime;
+        elapsedTime = elapsedTime + Time.deltaTime;
         
         // Timer Text
-        var minutes = Mathf.FloorToInt(temp / 60F);
-        var seconds = Mathf.FloorToInt(temp - minutes * 60);
-        string s = "Current Time : " + string.Format("{0:0}:{1:00}", minutes, seconds);
-	    time_Current.text = s;
+        var minutes = Mathf.FloorToInt(elapsedTime / 60F);
+        var seconds = Mathf.FloorToInt(elapsedTime - minutes * 60);
+	    time_Current.text = "Current Time : " + string.Format("{0:0}:{1:00}", minutes, seconds);
 	    }
 	}
 	
@@ -96,12 +94,12 @@ public class Wolf_Death_TimeTrail : MonoBehaviour
 			settingsGO.SetGameStatus(gameStatusCheck);
         
         	// Truncated to whole seconds. The next scene's Awake compares it against BestTime.
-        	PlayerPrefs.SetInt("CurrentTime", (int)temp);
+        	PlayerPrefs.SetInt("CurrentTime", (int)elapsedTime);
 			// This round's kills, none included, so no later read sees an earlier round's count.
 			PlayerPrefs.SetInt("LionDead", killWolf);
 			// A won round under the best is the new best at once, so the result screen shows it.
-			if(gameStatusCheck == 4 && (int)temp < bestTime)
-				PlayerPrefs.SetInt("BestTime", (int)temp);
+			if(gameStatusCheck == 4 && (int)elapsedTime < bestTime)
+				PlayerPrefs.SetInt("BestTime", (int)elapsedTime);
 			Application.LoadLevel("GameOver");
 	}
 	
