@@ -194,9 +194,6 @@ public class GameOver : MonoBehaviour {
 			int bestMinutes = Mathf.FloorToInt(best_time / 60F);
 			int bestSeconds= Mathf.FloorToInt(best_time-bestMinutes*60);
 			
-			string format = "Current Time : "+System.String.Format("{0:0}:{1:00}", levelMinutes, levelSeconds); 
-			string format1 = "Best Time : "+System.String.Format("{0:0}:{1:00}", bestMinutes, bestSeconds); 
-			
 			rx = Screen.width/native_width;
 			ry = Screen.height/native_height;
 			
@@ -205,8 +202,8 @@ public class GameOver : MonoBehaviour {
 			// drawn last.
 			GUI.matrix = Matrix4x4.TRS(new Vector3(0,0,0), Quaternion.identity, new Vector3 (rx,ry,1));
 			
-			GUI.Label(current_timeR, format,skin.customStyles[0]);
-			GUI.Label(best_timeR, format1,skin.customStyles[0]);
+			GUI.Label(current_timeR, "Current Time : "+System.String.Format("{0:0}:{1:00}", levelMinutes, levelSeconds),skin.customStyles[0]);
+			GUI.Label(best_timeR, "Best Time : "+System.String.Format("{0:0}:{1:00}", bestMinutes, bestSeconds),skin.customStyles[0]);
 			GUI.Label(lion_killedR, "Lion Killed : "+lion_killed,skin.customStyles[0]);
 		}
 	}
